@@ -29,14 +29,14 @@ namespace JSON
             return IL2CPP.PointerToValueGeneric<T>(result, false, true);
         }
 
-        private static readonly nint NativeMethodInfoPtr_Pop_Public_Static_T_List_1_T_0;
+        private static readonly nint NativeMethodInfoPtr_Pop_Public_Static_T_List_1_T_0 = IL2CPP.GetIl2CppMethod("Pop");
 
         /// <summary>
         /// Being generic, this class keeps a separate Pointer for each T.
         /// </summary>
         private sealed class MethodInfoStoreGeneric_Pop_Public_Static_T_List_1_T_0<T>
         {
-            internal static nint Pointer;
+            internal static nint Pointer = IL2CPP.Il2CppObjectBaseToPtr(IL2CPP.PointerToValueGeneric<MethodInfo>(NativeMethodInfoPtr_Pop_Public_Static_T_List_1_T_0, false, true).MakeGenericMethod(typeof(T)));
         }
     }
 }
