@@ -40,7 +40,7 @@ namespace Il2CppInterop.Runtime
 
         public static unsafe nint il2cpp_runtime_invoke(nint method, IntPtr obj, void** param, out nint exc)
         {
-            try { exc = 0; return Il2CppObjectBaseToPtr(PointerToValueGeneric<MethodInfo>(method, false, true).Invoke(null, [GCHandle.FromIntPtr((nint)param[0]).Target])); }
+            try { exc = 0; return Il2CppObjectBaseToPtr(PointerToValueGeneric<MethodInfo>(method, false, true).Invoke(null, [PointerToValueGeneric<object>((nint)param[0], false, true)])); }
             catch (TargetInvocationException e) { exc = Il2CppObjectBaseToPtr(e.InnerException); return 0; }
         }
     }
